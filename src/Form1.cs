@@ -112,16 +112,22 @@ namespace EltaDex
             // Check for serial
             if (File.Exists(SerialAppDataFile) == false)    // If file does not exist
             {
-                File.Create(SerialAppDataFile).Dispose();      // create it
                 // A stored setting shorter than 3 characters counts as no serial, so the server is
                 // asked for one only in that case.
                 if (My.MySettingsProperty.Settings.serial.Length < 3)
                 {
                     string theip;
-                    theip = new WebClient().DownloadString("https://www.games.example/server/v1/serial.php");
-                    // A server reply shorter than 29 or longer than 35 characters is taken as a
-                    // failed request. The application then closes before a bad serial can reach
-                    // the settings.
+                    try
+                    {
+                        theip = new WebClient().DownloadString("https://www.games.example/server/v1/serial.php");
+                    }
+                    catch (WebException)
+                    {
+                        theip = "";
+                    }
+                    // A server reply shorter than 29 or longer than 35 characters, or none at all, is
+                    // taken as a failed request. The application then closes before a bad serial can
+                    // reach the settings or the file.
                     if (theip.Length < 29 | 35 < theip.Length)
                     {
                         Interaction.MsgBox("Error while contacting server! Restart application and try again.", (Microsoft.VisualBasic.MsgBoxStyle)Conversions.ToInteger(Conversions.ToString(0) + Conversions.ToString(16)), "EltaDex - ERROR");
@@ -132,8 +138,9 @@ namespace EltaDex
                     My.MySettingsProperty.Settings.Save();
                 }
 
-                // The writer appends. It is reached only right after the file was created empty,
-                // so the file holds exactly one serial.
+                // The file is created only once a serial is known. The writer appends. It is reached
+                // only right after the file was created empty, so the file holds exactly one serial.
+                File.Create(SerialAppDataFile).Dispose();      // create it
                 var swriter = My.MyProject.Computer.FileSystem.OpenTextFileWriter(SerialAppDataFile, true);  // and write local serial number
                 swriter.Write(My.MySettingsProperty.Settings.serial);
                 swriter.Close();
@@ -159,8 +166,17 @@ namespace EltaDex
         {
             ToolStripStatusLabel2.Text = "Checking for updates...";   // Checking for updates
             // The request runs on the UI thread during Load, so the window does not appear until
-            // the server answers. A network failure throws out of Form1_Load.
-            string tmp = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(ApplicationBuild));  // Request 'check.php' from server
+            // the server answers. A network failure is shown here and the start goes on.
+            string tmp;
+            try
+            {
+                tmp = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(ApplicationBuild));  // Request 'check.php' from server
+            }
+            catch (WebException)
+            {
+                ToolStripStatusLabel2.Text = "Could not check for updates.";
+                return;
+            }
             if (Operators.CompareString(tmp, "OK", false) == 0)           // if its up to date
             {
                 ToolStripStatusLabel2.Text = "No new updates available.";

@@ -10,7 +10,17 @@ namespace EltaDex
         private void Form2_Load(object sender, System.EventArgs e)
         {
             // The same request as Form1's update check
-            string tmp = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(My.MyProject.Forms.Form1.ApplicationBuild));
+            string tmp;
+            try
+            {
+                tmp = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(My.MyProject.Forms.Form1.ApplicationBuild));
+            }
+            catch (WebException)
+            {
+                Label1.Text = "Could not check for updates.";
+                Button1.Enabled = false;
+                return;
+            }
             if (Operators.CompareString(tmp, "OK", false) == 0)           // if its up to date
             {
                 Label1.Text = "No new updates available.";

@@ -68,6 +68,26 @@ public class JobsTests : IDisposable
     }
 
     [Fact]
+    public void UnreachableServerStillOpensLoginAndUpdateWindow()
+    {
+        EltaDex.My.MySettingsProperty.Settings.serial = "A SERIAL FROM AN EARLIER START";
+        System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+        System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9"); // nothing answers there
+        try
+        {
+            form.Show();
+            form.ToolStripStatusLabel2.PerformClick();
+        }
+        finally
+        {
+            System.Net.WebRequest.DefaultWebProxy = proxy;
+        }
+        Assert.Equal("Could not check for updates.", form.ToolStripStatusLabel2.Text);
+        Assert.IsType<ChromiumWebBrowser>(Assert.Single(form.Panel1.Controls.Cast<Control>()));
+        Assert.False(OpenForm2().Button1.Enabled);
+    }
+
+    [Fact]
     public void SerialComesFromServerThenIsRestoredFromFile()
     {
         form.Show();
