@@ -74,7 +74,7 @@ namespace EltaDex
             CheckForUpdates();
 
             // Scan all network interfaces for MAC address
-            string tmpMac = "";
+            string macAddresses = "";
             // Ppp, loopback and tunnel adapters are skipped, so only physical-style adapters add
             // to the address string.
             foreach (NetworkInterface ntwInterface in NetworkInterface.GetAllNetworkInterfaces())
@@ -94,7 +94,7 @@ namespace EltaDex
                 // give "AA..BB..".
                 if (Operators.CompareString(ntwInterface.GetPhysicalAddress().ToString(), string.Empty, false) != 0 & Operators.CompareString(ntwInterface.GetPhysicalAddress().ToString(), "00000000000000E0", false) != 0)
                 {
-                    tmpMac += ntwInterface.GetPhysicalAddress().ToString();
+                    macAddresses += ntwInterface.GetPhysicalAddress().ToString();
                 }
             }
 
@@ -105,7 +105,7 @@ namespace EltaDex
                 // adapters never updates it.
                 File.Create(MacAppDataFile).Dispose();
                 var nwriter = My.MyProject.Computer.FileSystem.OpenTextFileWriter(MacAppDataFile, true);
-                nwriter.Write(tmpMac);
+                nwriter.Write(macAddresses);
                 nwriter.Close();
             }
 
@@ -116,25 +116,25 @@ namespace EltaDex
                 // asked for one only in that case.
                 if (My.MySettingsProperty.Settings.serial.Length < 3)
                 {
-                    string theip;
+                    string newSerial;
                     try
                     {
-                        theip = new WebClient().DownloadString("https://www.games.example/server/v1/serial.php");
+                        newSerial = new WebClient().DownloadString("https://www.games.example/server/v1/serial.php");
                     }
                     catch (WebException)
                     {
-                        theip = "";
+                        newSerial = "";
                     }
                     // A server reply shorter than 29 or longer than 35 characters, or none at all, is
                     // taken as a failed request. The application then closes before a bad serial can
                     // reach the settings or the file.
-                    if (theip.Length < 29 | 35 < theip.Length)
+                    if (newSerial.Length < 29 | 35 < newSerial.Length)
                     {
                         Interaction.MsgBox("Error while contacting server! Restart application and try again.", (Microsoft.VisualBasic.MsgBoxStyle)Conversions.ToInteger(Conversions.ToString(0) + Conversions.ToString(16)), "EltaDex - ERROR");
                         Close();
                         Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
                     }
-                    My.MySettingsProperty.Settings.serial = theip;                   // and generate serial number from server
+                    My.MySettingsProperty.Settings.serial = newSerial;                   // and generate serial number from server
                     My.MySettingsProperty.Settings.Save();
                 }
 
@@ -167,23 +167,23 @@ namespace EltaDex
             ToolStripStatusLabel2.Text = "Checking for updates...";   // Checking for updates
             // The request runs on the UI thread during Load, so the window does not appear until
             // the server answers. A network failure is shown here and the start goes on.
-            string tmp;
+            string checkReply;
             try
             {
-                tmp = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(ApplicationBuild));  // Request 'check.php' from server
+                checkReply = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(ApplicationBuild));  // Request 'check.php' from server
             }
             catch (WebException)
             {
                 ToolStripStatusLabel2.Text = "Could not check for updates.";
                 return;
             }
-            if (Operators.CompareString(tmp, "OK", false) == 0)           // if its up to date
+            if (Operators.CompareString(checkReply, "OK", false) == 0)           // if its up to date
             {
                 ToolStripStatusLabel2.Text = "No new updates available.";
             }
             else
             {
-                if (Convert.ToInt32(My.MySettingsProperty.Settings.skippedUpdate) != Conversions.ToDouble(tmp))  // otherwise show Form2
+                if (Convert.ToInt32(My.MySettingsProperty.Settings.skippedUpdate) != Conversions.ToDouble(checkReply))  // otherwise show Form2
                 {
                     My.MyProject.Forms.Form2.Show();
                 }

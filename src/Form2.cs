@@ -10,10 +10,10 @@ namespace EltaDex
         private void Form2_Load(object sender, System.EventArgs e)
         {
             // The same request as Form1's update check
-            string tmp;
+            string checkReply;
             try
             {
-                tmp = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(My.MyProject.Forms.Form1.ApplicationBuild));
+                checkReply = new WebClient().DownloadString("https://www.games.example/server/updates_windesk/check.php?build=" + Conversions.ToString(My.MyProject.Forms.Form1.ApplicationBuild));
             }
             catch (WebException)
             {
@@ -21,15 +21,15 @@ namespace EltaDex
                 Button1.Enabled = false;
                 return;
             }
-            if (Operators.CompareString(tmp, "OK", false) == 0)           // if its up to date
+            if (Operators.CompareString(checkReply, "OK", false) == 0)           // if its up to date
             {
                 Label1.Text = "No new updates available.";
                 Button1.Enabled = false;
             }
             else
             {
-                LatestBuild = Conversions.ToInteger(tmp);
-                Label1.Text = "Build " + tmp + " is available at www.games.example.";
+                LatestBuild = Conversions.ToInteger(checkReply);
+                Label1.Text = "Build " + checkReply + " is available at www.games.example.";
             }
         }
 
