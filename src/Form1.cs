@@ -26,19 +26,16 @@ namespace EltaDex
         /// </summary>
         public static string GetHash(string theInput)
         {
-            string GetHashRet = default;
             using (MD5 md5 = MD5.Create())
             {
                 byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(theInput));
 
                 // Convert the byte array to hexadecimal string
                 var sb = new StringBuilder();
-                for (int i = 0, loopTo = hash.Length - 1; i <= loopTo; i++)
+                for (int i = 0; i < hash.Length; i++)
                     sb.Append(hash[i].ToString("X2"));
-                GetHashRet = sb.ToString();
+                return sb.ToString();
             }
-
-            return GetHashRet;
         }
 
         private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
