@@ -16,7 +16,7 @@ namespace EltaDex
     public partial class Form1 : System.Windows.Forms.Form
     {
         public int ApplicationBuild;
-        private object browser;
+        private ChromiumWebBrowser browser;
         public string SerialAppDataFile;
         public string MacAppDataFile;
 
@@ -127,7 +127,7 @@ namespace EltaDex
                     // reach the settings or the file.
                     if (newSerial.Length < 29 | 35 < newSerial.Length)
                     {
-                        Interaction.MsgBox("Error while contacting server! Restart application and try again.", (Microsoft.VisualBasic.MsgBoxStyle)Conversions.ToInteger(Conversions.ToString(0) + Conversions.ToString(16)), "EltaDex - ERROR");
+                        Interaction.MsgBox("Error while contacting server! Restart application and try again.", MsgBoxStyle.Critical, "EltaDex - ERROR");
                         Close();
                         Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
                     }
@@ -152,10 +152,9 @@ namespace EltaDex
 
             // Creating Chromium window
             browser = new ChromiumWebBrowser("https://www.games.example/server/v1/login_id.php?plat=windesktop&serial=" + My.MySettingsProperty.Settings.serial);
-            // The browser field is typed object, so Dock is set by late binding. Filling the panel
-            // keeps the page clear of the status strip.
-            Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateSet(browser, null, "Dock", new object[] { DockStyle.Fill }, null, null);
-            Panel1.Controls.Add((Control)browser);
+            // Filling the panel keeps the page clear of the status strip.
+            browser.Dock = DockStyle.Fill;
+            Panel1.Controls.Add(browser);
             WindowState = FormWindowState.Maximized;
         }
 
@@ -180,7 +179,7 @@ namespace EltaDex
             }
             else
             {
-                if (Convert.ToInt32(My.MySettingsProperty.Settings.skippedUpdate) != Conversions.ToDouble(checkReply))  // otherwise show Form2
+                if (My.MySettingsProperty.Settings.skippedUpdate != Conversions.ToDouble(checkReply))  // otherwise show Form2
                 {
                     My.MyProject.Forms.Form2.Show();
                 }
