@@ -45,7 +45,6 @@ namespace EltaDex
             Cef.Shutdown();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
         private void Form1_Load(object sender, System.EventArgs e)
         {
 
