@@ -10,13 +10,13 @@ using Xunit;
 // The forms are default instances shared by the whole program, so the cases run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobsTests : IDisposable
+public class EltaDexTests : IDisposable
 {
     private const int LatestBuild = 20200320; // the server stand-in's default
     private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
     private Form1 form;
 
-    public JobsTests()
+    public EltaDexTests()
     {
         Directory.CreateDirectory(folder);
         EltaDex.My.MySettingsProperty.Settings.serial = "";
